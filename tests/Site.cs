@@ -14,9 +14,9 @@ public class Site : IDisposable
 
     public Site()
     {
-        foreach (var entry in Directory.GetFileSystemEntries(Path.Combine(Repo, "src")))
-            if (Path.GetFileName(entry) is not ("DB_51aspx" or "obj"))
-                File.CreateSymbolicLink(Path.Combine(root, Path.GetFileName(entry)), entry);
+        foreach (var name in Directory.GetFileSystemEntries(Path.Combine(Repo, "src")).Select(Path.GetFileName).Append("bin").Distinct())
+            if (name is not ("DB_51aspx" or "obj"))
+                File.CreateSymbolicLink(Path.Combine(root, name), Path.Combine(Repo, "src", name));
         Directory.CreateDirectory(Path.Combine(root, "DB_51aspx"));
         File.Copy(Path.Combine(Repo, "src/DB_51aspx/Data.sql"), Path.Combine(root, "DB_51aspx/Data.sql"));
         var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -30,8 +30,9 @@ public class Site : IDisposable
         using var client = new HttpClient();
         for (var until = DateTime.Now.AddMinutes(3); ; Thread.Sleep(500))
         {
+            Assert.True(DateTime.Now < until && !process.HasExited, "网站未能启动");
             try { if (client.GetAsync(BaseUrl + "Logon.aspx").Result.StatusCode == HttpStatusCode.OK) break; }
-            catch (AggregateException) when (DateTime.Now < until && !process.HasExited) { }
+            catch (AggregateException) { }
         }
     }
 
