@@ -15,14 +15,14 @@ public partial class _Class : System.Web.UI.Page
     {
         if (IsPostBack && (Session["AdminLevel"] == null || Session["AdminLevel"].ToString() != "1"))
         {
-            Response.Redirect("login.aspx");
+            Response.Redirect("Logon.aspx");
         }
         if (!IsPostBack)
         {
             btn_value.Text = "添加";
             if (Session["AdminLevel"] == null || Session["AdminLevel"].ToString() != "1")
             {
-                Response.Redirect("login.aspx");
+                Response.Redirect("Logon.aspx");
             }
 
             else
@@ -43,7 +43,7 @@ public partial class _Class : System.Web.UI.Page
                 else if (Action == "Logout")
                 {
                     Session.Abandon();
-                    Response.Redirect("Default.aspx");
+                    Response.Redirect("index.aspx");
                 }
                 classlist();
 

@@ -42,7 +42,7 @@ public partial class News : System.Web.UI.Page
                 else if (Action == "LogOut")//如果是退出
                 {
                     Session.Abandon();
-                    Response.Redirect("Default.aspx");
+                    Response.Redirect("index.aspx");
                 }
                 //显示新闻列表实现分类
                 classlist();
@@ -52,7 +52,7 @@ public partial class News : System.Web.UI.Page
                 {
                     Bind_ddl(Request.QueryString["ClassID"].ToString());
                 }
-                else
+                else if (Action != "Edit")//编辑时 GetNews 已选中新闻所在的栏目
                 {
                     Bind_ddl("4");
                 }

@@ -65,12 +65,25 @@ public class Browser(string baseUrl)
 
     public Task Get(string url) => Load(client.GetAsync(url));
 
+    // 回发时带上页面上的隐藏字段、文本框、下拉框选中项和多行文本框，再改写给出的字段
     public Task Submit(params (string Name, string Value)[] fields)
     {
-        var form = Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
-            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        var form = new Dictionary<string, string>();
+        foreach (Match input in Regex.Matches(Html, "<input [^>]*>"))
+            if (Attribute(input.Value, "type") is "hidden" or "text" or "password")
+                form[Attribute(input.Value, "name")] = Attribute(input.Value, "value") ?? "";
+        foreach (Match select in Regex.Matches(Html, "<select name=\"([^\"]+)\".*?</select>", RegexOptions.Singleline))
+            form[select.Groups[1].Value] = Regex.Match(select.Value, "<option selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value;
+        foreach (Match area in Regex.Matches(Html, "<textarea [^>]*name=\"([^\"]+)\"[^>]*>\r?\n?(.*?)</textarea>", RegexOptions.Singleline))
+            form[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value);
         foreach (var (name, value) in fields) form[name] = value;
         return Load(client.PostAsync(Url, new FormUrlEncodedContent(form)));
+    }
+
+    static string Attribute(string tag, string name)
+    {
+        var match = Regex.Match(tag, $" {name}=\"([^\"]*)\"");
+        return match.Success ? WebUtility.HtmlDecode(match.Groups[1].Value) : null;
     }
 
     async Task Load(Task<HttpResponseMessage> request)
