@@ -24,10 +24,17 @@ public class BackOfficeTests(Site site)
         Assert.Contains(news, browser.Html);
         Assert.DoesNotContain(notice, browser.Html);
 
-        await browser.Get("News.aspx?Action=Edit&id=" + InRow(browser, news, @"Action=Edit&amp;id=(\d+)"));
+        string id = InRow(browser, news, @"Action=Edit&amp;id=(\d+)");
+        await browser.Get("News.aspx?Action=Edit&id=" + id);
         await browser.Submit(("tbx_title", news + "改"), ("btn_value", "编辑"));
         Assert.Contains("编辑成功", browser.Html);
         Assert.Contains($"<td>新闻动态</td><td>{news}改</td>", browser.Html);
+        var reader = site.Browser();
+        await reader.Get("newsView.aspx?id=" + id);
+        Assert.Contains($"<span id=\"lbTitle\">{news}改</span>", reader.Html);
+        Assert.Contains("<span id=\"lbAuthor\">李四</span>", reader.Html);
+        await reader.Get("newsView.aspx?id=" + InRow(browser, notice, @"Action=Edit&amp;id=(\d+)"));
+        Assert.Contains("<span id=\"lbContent\"><p><b>通知内容</b></p></span>", reader.Html);
 
         await browser.Submit(("__EVENTTARGET", "gv_news"), ("__EVENTARGUMENT", InRow(browser, notice, @"&#39;(Delete\$\d+)&#39;")));
         Assert.Contains("删除成功", browser.Html);
