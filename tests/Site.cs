@@ -93,5 +93,9 @@ public class Browser(string baseUrl)
         Html = await response.Content.ReadAsStringAsync();
     }
 
-    public Task LogOn() => Get("Logon.aspx").ContinueWith(_ => Submit(("tbx_name", "admin"), ("tbx_pwd", "admin"), ("btn_login", "登录"))).Unwrap();
+    public async Task LogOn()
+    {
+        await Get("Logon.aspx");
+        await Submit(("tbx_name", "admin"), ("tbx_pwd", "admin"), ("btn_login", "登录"));
+    }
 }
