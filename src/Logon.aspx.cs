@@ -53,7 +53,7 @@ public partial class Logon : System.Web.UI.Page
             if (sqlRdr.Read())
             {
                 Session["AdminLevel"] = 1;
-                Response.Redirect("News.aspx?Action=Add");
+                Response.Redirect("News.aspx?Action=Add", false);
             }
             else
             {

@@ -48,7 +48,7 @@ public partial class News : System.Web.UI.Page
                 classlist();
                 newslist();
                 //通过网站传递过来的栏目ID参数，设置当前的栏目
-                if (Request.QueryString["ClassID"] != null)
+                if (Request.QueryString["ClassID"] != null && Action != "Edit")
                 {
                     Bind_ddl(Request.QueryString["ClassID"].ToString());
                 }

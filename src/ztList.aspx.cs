@@ -19,7 +19,7 @@ namespace dalraDex
             {
 
                 //从浏览器窗口中接收ClassId参数
-                String ClassId = "";
+                String ClassId = "0";
                 if (Request.QueryString["ClassId"] != null)
                     ClassId = Request.QueryString["ClassId"].ToString().Trim();
 

@@ -25,6 +25,8 @@ public class BackOfficeTests(Site site)
         Assert.DoesNotContain(notice, browser.Html);
 
         string id = InRow(browser, news, @"Action=Edit&amp;id=(\d+)");
+        await browser.Get("News.aspx?Action=Edit&classid=4&id=" + id);
+        Assert.Contains("<option selected=\"selected\" value=\"7\">", browser.Html);
         await browser.Get("News.aspx?Action=Edit&id=" + id);
         await browser.Submit(("tbx_title", news + "改"), ("btn_value", "编辑"));
         Assert.Contains("编辑成功", browser.Html);
