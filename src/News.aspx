@@ -6,7 +6,7 @@
 <body>
     <form id="form1" runat="server">
         <p><a href="News.aspx?Action=Add">新闻管理</a> | <a href="Class.aspx?Action=Add">栏目管理</a> | <a href="News.aspx?Action=LogOut">退出</a></p>
-        <p>栏目：<asp:Repeater ID="rpCalss" runat="server"><ItemTemplate><a href="News.aspx?Action=Add&amp;classid=<%# Eval("BigClassID") %>"><%# Eval("BigClassName") %></a> </ItemTemplate></asp:Repeater></p>
+        <p>栏目：<asp:Repeater ID="rpClass" runat="server"><ItemTemplate><a href="News.aspx?Action=Add&amp;classid=<%# Eval("BigClassID") %>"><%# Eval("BigClassName") %></a> </ItemTemplate></asp:Repeater></p>
         <p>标题：<asp:TextBox ID="tbx_title" runat="server" /></p>
         <p>作者：<asp:TextBox ID="tbx_author" runat="server" /></p>
         <p>栏目：<asp:DropDownList ID="ddl_class" runat="server" /> <asp:Label ID="lbl_addtime" runat="server" Visible="false" /></p>

@@ -132,8 +132,8 @@ public partial class News : System.Web.UI.Page
         OleDbCommand sqlCmd = new OleDbCommand(strSQL, sqlCon);
         //创建SqlDataReader对象
         OleDbDataReader sqlRdr = sqlCmd.ExecuteReader();
-        rpCalss.DataSource = sqlRdr;
-        rpCalss.DataBind();
+        rpClass.DataSource = sqlRdr;
+        rpClass.DataBind();
         sqlCon.Close();
     }
 

@@ -14,7 +14,7 @@ public partial class News
 
     protected global::System.Web.UI.WebControls.Label message;
 
-    protected global::System.Web.UI.WebControls.Repeater rpCalss;
+    protected global::System.Web.UI.WebControls.Repeater rpClass;
 
     protected global::System.Web.UI.WebControls.GridView gv_news;
 
