@@ -11,7 +11,7 @@
         <p>作者：<asp:TextBox ID="tbx_author" runat="server" /></p>
         <p>栏目：<asp:DropDownList ID="ddl_class" runat="server" /> <asp:Label ID="lbl_addtime" runat="server" Visible="false" /></p>
         <p>内容：<CE:Editor ID="Editor1" runat="server" Rows="10" Columns="80" /></p>
-        <asp:Button ID="btn_value" runat="server" OnClick="Button1_Click" /> <asp:Label ID="message" runat="server" Visible="false" ForeColor="Red" />
+        <asp:Button ID="btn_value" runat="server" OnClick="btn_value_Click" /> <asp:Label ID="message" runat="server" Visible="false" ForeColor="Red" />
         <asp:GridView ID="gv_news" runat="server" AutoGenerateColumns="false" DataKeyNames="ID" OnRowDeleting="gv_news_RowDeleting">
             <Columns>
                 <asp:BoundField DataField="BigClassName" HeaderText="栏目" />

@@ -175,7 +175,7 @@ public partial class News : System.Web.UI.Page
 
 
     //添加编辑新闻
-    protected void Button1_Click(object sender, EventArgs e)
+    protected void btn_value_Click(object sender, EventArgs e)
     {
         //准备SQL连接字符串
         String strConnection = "Provider=Microsoft.Jet.OleDb.4.0;Data Source=" + Server.MapPath("DB_51aspx\\Data.mdb");
