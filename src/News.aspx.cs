@@ -69,7 +69,7 @@ public partial class News : System.Web.UI.Page
         //打开连接
         sqlCon.Open();
         //准备查询的SQL语句
-        String strSQL = strSQL = "select * from BigClass";
+        String strSQL = "select * from BigClass";
         //初始化SqlDataAdapter对象
         OleDbDataAdapter sqlAdp = new OleDbDataAdapter(strSQL, sqlCon);
 
